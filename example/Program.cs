@@ -1,4 +1,4 @@
-// The engine's part: builds the two scenes, runs frames, takes the mouse from standard input.
+// The engine's part: builds the scenes, runs frames, takes the mouse from standard input.
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;

@@ -19,7 +19,6 @@ public record struct Vector2(float x, float y)
 
 public record struct Vector4(float x, float y, float z, float w);
 
-// About z, in radians.
 public record struct Quaternion(float angle)
 {
     public static readonly Quaternion identity;
@@ -66,7 +65,7 @@ public static class Application
 
 public class Object
 {
-    // A prefab is built anew, its root first.
+    // A prefab is built anew, root first.
     public static GameObject Instantiate(GameObject original, Vector3 position, Quaternion rotation)
     {
         GameObject[] made = original.prefab();

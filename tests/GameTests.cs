@@ -17,7 +17,7 @@ public class GameTests
     [Fact]
     public void HeldBalloonFollowsThePointerInsideTheEdgesAndLetGoRidesWithTheCamera()
     {
-        Play(1);
+        Assert.Contains("Player (2.49, 1.00)", Play(1));
         Play(1, "-");
         Assert.Contains("Player (1.09, 0.50)", Play(1, "810 480"));
         Assert.Contains("Player (1.09, 1.50)", Play(1, "-"));
