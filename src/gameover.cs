@@ -17,7 +17,7 @@ public class gameover : MonoBehaviour
 
     void Update()
     {
-        PlayerPrefs.DeleteKey("ScoreX");
+        PlayerPrefs.DeleteKey("Scorex");
 
     }
 
