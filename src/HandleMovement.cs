@@ -24,7 +24,7 @@ public class HandleMovement : MonoBehaviour
         /// </summary>
         private void FixedUpdate() {
         // mousePos is the mouse position in world space. The z position is dropped.
-        // Check OrthographicCamera.ScreenToWorldPoint()
+        // Check Camera.ScreenToWorldPoint()
         //https://docs.unity3d.com/ScriptReference/Camera.ScreenToWorldPoint.html
         mousePos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 
